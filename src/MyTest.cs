@@ -1,10 +1,7 @@
 using AnyThinkAds.Api;
 using Core;
 using Game;
-using Games.Global;
-using Loader.Http;
 using UnityEngine;
-using UnityEngine.Networking;
 
 /// <summary>
 /// Start and Update are empty, so attaching this component runs no game logic.

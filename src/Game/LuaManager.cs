@@ -348,7 +348,8 @@ namespace Game
             LuaFunction func = this.m_luaState.GetFunction(funcName);
             if (func != null)
             {
-                return this.CallMethod(args);
+                object[] results = func.LazyCall(args);
+                return results.Length > 0 ? results[0] : null;
             }
             return null;
         }
@@ -445,7 +446,7 @@ namespace Game
             {
                 // This is a synchronous request, so it blocks the calling thread until the
                 // response arrives or the request fails.
-                WebRequest wr = WebRequest.Create("http://www.3322.org/dyndns/getip");
+                WebRequest wr = WebRequest.Create(GlobalConfig.Instance().self_ip_url);
                 using (Stream s = wr.GetResponse().GetResponseStream())
                 {
                     StreamReader sr = new StreamReader(s, System.Text.Encoding.Default);
@@ -471,6 +472,7 @@ namespace Game
         {
             m_luaState.Dispose();
             m_luaState = null;
+            m_callMethod = null;
             m_loader = null;
         }
 

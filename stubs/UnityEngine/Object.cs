@@ -39,6 +39,8 @@ namespace UnityEngine
             return copy;
         }
 
+        public static T FindObjectOfType<T>() where T : Object => PlayerLoop.Find<T>();
+
         public static void Destroy(Object obj)
         {
             if (IsNull(obj)) return;
@@ -59,6 +61,7 @@ namespace UnityEngine
         {
             this.name = name;
             AttachComponent(new Transform());
+            PlayerLoop.AddObject(this);
         }
 
         public GameObject(string name, params Type[] components) : this(name)
@@ -67,6 +70,17 @@ namespace UnityEngine
         }
 
         public int layer { get; set; }
+
+        /// <summary>The live root or child object of that name, found through its transform.</summary>
+        public static GameObject Find(string name)
+        {
+            foreach (var t in PlayerLoop.Roots())
+            {
+                var found = t.FindInHierarchy(name);
+                if (found != null) return found.gameObject;
+            }
+            return null;
+        }
 
         public Transform transform { get; private set; }
 
@@ -227,6 +241,12 @@ namespace UnityEngine
             parent = newParent;
             newParent?.children.Add(this);
             if (worldPositionStays) position = world;
+        }
+
+        internal Transform FindInHierarchy(string objectName)
+        {
+            if (gameObject.name == objectName) return this;
+            return children.Select(c => c.FindInHierarchy(objectName)).FirstOrDefault(t => t != null);
         }
 
         public Transform Find(string childName) => children.FirstOrDefault(c => c.gameObject.name == childName);

@@ -1,0 +1,9 @@
+using System;
+using LuaInterface;
+
+public static class DelegateFactory
+{
+	public static void Init()
+	{
+	}
+}

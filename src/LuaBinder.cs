@@ -1,0 +1,22 @@
+using System;
+using LuaInterface;
+
+public static class LuaBinder
+{
+	public static void Bind(LuaState L)
+	{
+		L.BeginModule(null);
+		L.BeginModule("Game");
+		Game_GlobalVarWrap.Register(L);
+		L.EndModule();
+		L.BeginModule("Core");
+		Core_Singleton_Game_LuaManagerWrap.Register(L);
+		Core_Singleton_Game_GlobalConfigWrap.Register(L);
+		Core_Singleton_Game_AppSDKConfigWrap.Register(L);
+		Core_Singleton_Game_InstallAPKHelperWrap.Register(L);
+		Core_Singleton_Game_MessageCenterWrap.Register(L);
+		Core_Singleton_Game_ResourceManagerWrap.Register(L);
+		L.EndModule();
+		L.EndModule();
+	}
+}

@@ -5,5 +5,40 @@ public static class DelegateFactory
 {
 	public static void Init()
 	{
+		DelegateTraits<System.Action<bool>>.Init(System_Action_bool);
+		DelegateTraits<System.Action<string>>.Init(System_Action_string);
+		DelegateTraits<System.Action<string, string>>.Init(System_Action_string_string);
+		DelegateTraits<System.Action<string, string, string>>.Init(System_Action_string_string_string);
+		DelegateTraits<System.Action<string, bool, string>>.Init(System_Action_string_bool_string);
+	}
+
+	public static System.Action<bool> System_Action_bool(LuaFunction func, LuaTable self, bool flag)
+	{
+		if (!flag) return (param0) => func.Call(param0);
+		return (param0) => func.Call(self, param0);
+	}
+
+	public static System.Action<string> System_Action_string(LuaFunction func, LuaTable self, bool flag)
+	{
+		if (!flag) return (param0) => func.Call(param0);
+		return (param0) => func.Call(self, param0);
+	}
+
+	public static System.Action<string, string> System_Action_string_string(LuaFunction func, LuaTable self, bool flag)
+	{
+		if (!flag) return (param0, param1) => func.Call(param0, param1);
+		return (param0, param1) => func.Call(self, param0, param1);
+	}
+
+	public static System.Action<string, string, string> System_Action_string_string_string(LuaFunction func, LuaTable self, bool flag)
+	{
+		if (!flag) return (param0, param1, param2) => func.Call(param0, param1, param2);
+		return (param0, param1, param2) => func.Call(self, param0, param1, param2);
+	}
+
+	public static System.Action<string, bool, string> System_Action_string_bool_string(LuaFunction func, LuaTable self, bool flag)
+	{
+		if (!flag) return (param0, param1, param2) => func.Call(param0, param1, param2);
+		return (param0, param1, param2) => func.Call(self, param0, param1, param2);
 	}
 }

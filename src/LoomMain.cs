@@ -25,6 +25,7 @@ public class LoomMain : MonoBehaviour
     {
         lock (s_queue)
         {
+            Initialize();
             s_queue.Add(action);
         }
     }

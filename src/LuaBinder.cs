@@ -6,8 +6,12 @@ public static class LuaBinder
 	public static void Bind(LuaState L)
 	{
 		L.BeginModule(null);
+		ToponSdkManagerWrap.Register(L);
+		ToponInterstitialAdManagerWrap.Register(L);
+		ToponRewardVideoManagerWrap.Register(L);
 		L.BeginModule("Game");
 		Game_GlobalVarWrap.Register(L);
+		Game_MonoSingleton_ToponSdkManagerWrap.Register(L);
 		L.EndModule();
 		L.BeginModule("Core");
 		Core_Singleton_Game_LuaManagerWrap.Register(L);
@@ -16,6 +20,8 @@ public static class LuaBinder
 		Core_Singleton_Game_InstallAPKHelperWrap.Register(L);
 		Core_Singleton_Game_MessageCenterWrap.Register(L);
 		Core_Singleton_Game_ResourceManagerWrap.Register(L);
+		Core_Singleton_ToponInterstitialAdManagerWrap.Register(L);
+		Core_Singleton_ToponRewardVideoManagerWrap.Register(L);
 		L.EndModule();
 		L.EndModule();
 	}

@@ -170,3 +170,18 @@ namespace UnityEngine
         public Material(Material source) => name = source?.name;
     }
 }
+
+namespace UnityEngine
+{
+    /// <summary>Saved preferences, kept in memory for the run.</summary>
+    public static class PlayerPrefs
+    {
+        static readonly System.Collections.Generic.Dictionary<string, string> values = new System.Collections.Generic.Dictionary<string, string>();
+
+        public static string GetString(string key, string defaultValue) => values.TryGetValue(key, out var v) ? v : defaultValue;
+
+        public static void SetString(string key, string value) => values[key] = value;
+
+        public static void DeleteAll() => values.Clear();
+    }
+}

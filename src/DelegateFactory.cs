@@ -5,11 +5,18 @@ public static class DelegateFactory
 {
 	public static void Init()
 	{
+		DelegateTraits<System.Action>.Init(System_Action);
 		DelegateTraits<System.Action<bool>>.Init(System_Action_bool);
 		DelegateTraits<System.Action<string>>.Init(System_Action_string);
 		DelegateTraits<System.Action<string, string>>.Init(System_Action_string_string);
 		DelegateTraits<System.Action<string, string, string>>.Init(System_Action_string_string_string);
 		DelegateTraits<System.Action<string, bool, string>>.Init(System_Action_string_bool_string);
+	}
+
+	public static System.Action System_Action(LuaFunction func, LuaTable self, bool flag)
+	{
+		if (!flag) return () => func.Call();
+		return () => func.Call(self);
 	}
 
 	public static System.Action<bool> System_Action_bool(LuaFunction func, LuaTable self, bool flag)

@@ -9,9 +9,11 @@ public static class LuaBinder
 		ToponSdkManagerWrap.Register(L);
 		ToponInterstitialAdManagerWrap.Register(L);
 		ToponRewardVideoManagerWrap.Register(L);
+		UnionManagerWrap.Register(L);
 		L.BeginModule("Game");
 		Game_GlobalVarWrap.Register(L);
 		Game_MonoSingleton_ToponSdkManagerWrap.Register(L);
+		Game_MonoSingleton_UnionManagerWrap.Register(L);
 		L.EndModule();
 		L.BeginModule("Core");
 		Core_Singleton_Game_LuaManagerWrap.Register(L);

@@ -185,3 +185,27 @@ namespace UnityEngine
         public static void DeleteAll() => values.Clear();
     }
 }
+
+namespace UnityEngine
+{
+    /// <summary>A Java object on the device; the stand-in only knows its class name.</summary>
+    public class AndroidJavaObject
+    {
+        public string className { get; }
+
+        public AndroidJavaObject(string className, params object[] args) => this.className = className;
+
+        /// <summary>A static field of the Java class; an object field comes back as a Java object of that name.</summary>
+        public T GetStatic<T>(string fieldName) => (T)(object)new AndroidJavaObject(className + "." + fieldName);
+
+        /// <summary>A static method of the Java class; an object result comes back as a Java object of that name.</summary>
+        public T CallStatic<T>(string methodName, params object[] args) => (T)(object)new AndroidJavaObject(className + "." + methodName + "()");
+
+        public override string ToString() => className;
+    }
+
+    public class AndroidJavaClass : AndroidJavaObject
+    {
+        public AndroidJavaClass(string className) : base(className) { }
+    }
+}

@@ -11,6 +11,7 @@ public static class DelegateFactory
 		DelegateTraits<System.Action<string, string>>.Init(System_Action_string_string);
 		DelegateTraits<System.Action<string, string, string>>.Init(System_Action_string_string_string);
 		DelegateTraits<System.Action<string, bool, string>>.Init(System_Action_string_bool_string);
+		DelegateTraits<Game.PagesView.FinishTurnPage>.Init(Game_PagesView_FinishTurnPage);
 	}
 
 	public static System.Action System_Action(LuaFunction func, LuaTable self, bool flag)
@@ -47,5 +48,11 @@ public static class DelegateFactory
 	{
 		if (!flag) return (param0, param1, param2) => func.Call(param0, param1, param2);
 		return (param0, param1, param2) => func.Call(self, param0, param1, param2);
+	}
+
+	public static Game.PagesView.FinishTurnPage Game_PagesView_FinishTurnPage(LuaFunction func, LuaTable self, bool flag)
+	{
+		if (!flag) return (param0) => func.Call(param0);
+		return (param0) => func.Call(self, param0);
 	}
 }

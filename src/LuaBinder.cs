@@ -14,6 +14,17 @@ public static class LuaBinder
 		Game_GlobalVarWrap.Register(L);
 		Game_MonoSingleton_ToponSdkManagerWrap.Register(L);
 		Game_MonoSingleton_UnionManagerWrap.Register(L);
+		Game_GradientExWrap.Register(L);
+		Game_GridsContainerWrap.Register(L);
+		Game_PagesViewWrap.Register(L);
+		Game_GuideHoleWrap.Register(L);
+		Game_MoveDragWrap.Register(L);
+		Game_PhotoProcessingWrap.Register(L);
+		L.EndModule();
+		L.BeginModule("Coffee");
+		L.BeginModule("UIExtensions");
+		Coffee_UIExtensions_SoftMaskWrap.Register(L);
+		L.EndModule();
 		L.EndModule();
 		L.BeginModule("Core");
 		Core_Singleton_Game_LuaManagerWrap.Register(L);

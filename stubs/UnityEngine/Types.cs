@@ -84,3 +84,18 @@ namespace UnityEngine
         public string text { get; set; }
     }
 }
+
+namespace UnityEngine
+{
+    public static class Mathf
+    {
+        public static float Min(float a, float b) => Math.Min(a, b);
+        public static float Max(float a, float b) => Math.Max(a, b);
+        public static int Max(int a, int b) => Math.Max(a, b);
+        public static float Abs(float f) => Math.Abs(f);
+        public static int Clamp(int value, int min, int max) => Math.Clamp(value, min, max);
+        public static float Clamp(float value, float min, float max) => Math.Clamp(value, min, max);
+        public static float Clamp01(float value) => Math.Clamp(value, 0f, 1f);
+        public static float Lerp(float a, float b, float t) => a + (b - a) * Clamp01(t);
+    }
+}

@@ -12,6 +12,7 @@ public static class LuaBinder
 		UnionManagerWrap.Register(L);
 		L.BeginModule("Game");
 		Game_GlobalVarWrap.Register(L);
+		Game_LuaManagerWrap.Register(L);
 		Game_MonoSingleton_ToponSdkManagerWrap.Register(L);
 		Game_MonoSingleton_UnionManagerWrap.Register(L);
 		Game_GradientExWrap.Register(L);

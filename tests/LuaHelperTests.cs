@@ -11,8 +11,6 @@ using Xunit;
 
 public class LuaHelperTests : LuaTest
 {
-    LuaInterface.LuaFunction Func(string chunk) => (LuaInterface.LuaFunction)Run(chunk);
-
     void Bind(object value, string name)
     {
         Run("function Keep(v) " + name + " = v end");
@@ -24,14 +22,16 @@ public class LuaHelperTests : LuaTest
     {
         Boot(("z_AbRoot/ui/panels/Bag.prefab", "placeholder"));
         var canvas = MonoSingleton<GameControl>.Instance.UiRoot;
-        Lua.CreateUIPanel(canvas, "ui/panels/Bag.prefab", Func("return function(name, t) made = name .. tostring(t == Startup.UiRoot) end"));
-        Lua.CreateUIPanel(canvas, "ui/panels/Missing.prefab", Func("return function() made = 'wrong' end"));
+        Run(@"made = nil
+local m = Core.Singleton_Game_LuaManager.Instance()
+m:CreateUIPanel(Startup.UiRoot, 'ui/panels/Bag.prefab', function(name, t) made = name .. '|' .. tostring(t) end)
+m:CreateUIPanel(Startup.UiRoot, 'ui/panels/Missing.prefab', function() made = 'wrong' end)");
         StepUntil(() => Run("return made") != null);
-        Assert.Equal("Bagfalse", Run("return made"));
+        Assert.Equal("Bag|Bag (UnityEngine.Transform)", Run("return made"));
         var panel = canvas.Find("Bag").gameObject;
         Assert.Equal(11, panel.layer);
         for (int i = 0; i < 3; i++) PlayerLoop.Step();
-        Assert.Equal("Bagfalse", Run("return made"));
+        Assert.Equal("Bag|Bag (UnityEngine.Transform)", Run("return made"));
         Assert.Equal(1, canvas.childCount);
         Assert.Contains(Log, l => l.Contains("ui/panels/Missing.prefab"));
     }
@@ -42,7 +42,7 @@ public class LuaHelperTests : LuaTest
         Boot();
         var button = new GameObject("ok").AddComponent<Button>();
         Bind(button, "btn");
-        Assert.True(Lua.RegisterButtonListener(button, (LuaInterface.LuaTable)Run("return {name = 'bag'}"), Func("clicks = {} return function(t, b) clicks[#clicks + 1] = t.name .. tostring(b == btn) end")));
+        Assert.Equal(true, Run("clicks = {} return Core.Singleton_Game_LuaManager.Instance():RegisterButtonListener(btn, {name = 'bag'}, function(t, b) clicks[#clicks + 1] = t.name .. tostring(b == btn) end)"));
         button.onClick.Invoke();
         button.onClick.Invoke();
         Assert.Equal("bagtrue,bagtrue", Run("return table.concat(clicks, ',')"));
@@ -60,15 +60,17 @@ public class LuaHelperTests : LuaTest
         var camera = new GameObject("cam").AddComponent<Camera>();
         Bind(image, "img");
         Bind(raw, "raw");
+        Bind(camera, "cam");
         Run(@"got = {}
-function keep(name) return function(a, path) got[#got + 1] = name .. '=' .. tostring(a == true or a == img or a == raw or a ~= nil) .. ':' .. path:match('[^/]+$') end end");
-        LuaInterface.LuaFunction Keep(string name) => (LuaInterface.LuaFunction)Lua.CallFunction("keep", name);
-        Lua.CaptureScreenshotForLua("shot.png", Keep("shot"));
-        Lua.CaptureRectToImage(image, "img.png", 100, 50, Keep("img"));
-        Lua.CaptureRectToRawImage(raw, "raw.png", 100, 50, Keep("raw"));
-        Lua.CaptureRectToImage(image, "part.png", new Rect(10, 10, 50, 25), 100, 50, false, Keep("part"));
-        Lua.CaptureRectToRawImage(raw, "rawpart.png", new Rect(0, 0, 20, 10), 100, 50, Keep("rawpart"));
-        Lua.CaptureCamera("cam.png", camera, 64, 32, Rect.zero, 64, 32, Keep("cam"));
+local m = Core.Singleton_Game_LuaManager.Instance()
+local function keep(name) return function(a, path) got[#got + 1] = name .. '=' .. tostring(a == true or a == img or a == raw or a ~= nil) .. ':' .. path:match('[^/]+$') end end
+m:CaptureScreenshotForLua('shot.png', keep('shot'))
+m:CaptureRectToImage(img, 'img.png', 100, 50, keep('img'))
+m:CaptureRectToRawImage(raw, 'raw.png', 100, 50, keep('raw'))
+m:CaptureRectToImage(img, 'part.png', {x = 10, y = 10, width = 50, height = 25}, 100, 50, false, keep('part'))
+m:CaptureRectToRawImage(raw, 'rawpart.png', {x = 0, y = 0, width = 20, height = 10}, 100, 50, keep('rawpart'))
+m:CaptureCamera('cam.png', cam, 64, 32, {x = 0, y = 0, width = 0, height = 0}, 64, 32, keep('cam'))");
+        Assert.Contains("invalid arguments", (string)Run("return select(2, pcall(Core.Singleton_Game_LuaManager.Instance().CaptureRectToImage, Core.Singleton_Game_LuaManager.Instance(), img))"));
         StepUntil(() => (double)Run("return #got") == 6);
         Assert.Equal("shot=true:shot.png,img=true:img.png,raw=true:raw.png,part=true:part.png,rawpart=true:rawpart.png,cam=true:cam.png", Run("return table.concat(got, ',')"));
         (int, int) Size(string f)
@@ -102,7 +104,7 @@ function keep(name) return function(a, path) got[#got + 1] = name .. '=' .. tost
         });
         server.Start();
         Boot(("z_ResRoot/GlobalConfig.txt", "self_ip_url=http://127.0.0.1:" + port + "/getip"));
-        Assert.Equal("10.1.2.3", Lua.GetSelfIP());
+        Assert.Equal("10.1.2.3", Run("return Core.Singleton_Game_LuaManager.Instance():GetSelfIP()"));
         server.Join();
         listener.Stop();
         Assert.Equal("", Lua.GetSelfIP());
@@ -112,18 +114,17 @@ function keep(name) return function(a, path) got[#got + 1] = name .. '=' .. tost
     public void DeviceSpeedCollectionAndQuit()
     {
         Boot();
-        Lua.CallGC();
-        Assert.Equal(SystemInfo.deviceModel, Lua.GetDeviceInfo());
-        Assert.False(Lua.GetIsiPhoneX());
+        Assert.Equal(SystemInfo.deviceModel, Run("local m = Core.Singleton_Game_LuaManager.Instance() m:CallGC() return m:GetDeviceInfo()"));
+        Assert.Equal(false, Run("return Core.Singleton_Game_LuaManager.Instance():GetIsiPhoneX()"));
         Run("gone = false local p = newproxy(true) getmetatable(p).__gc = function() gone = true end p = nil");
         LuaManager.ENABLE_GC_COLLECT = false;
-        Lua.ClearUpCacheMemory();
+        Run("Core.Singleton_Game_LuaManager.Instance():ClearUpCacheMemory()");
         Assert.Equal(true, Run("return gone"));
-        Lua.SetGameSpeed(2);
+        Run("Core.Singleton_Game_LuaManager.Instance():SetGameSpeed(2)");
         PlayerLoop.Step();
         Assert.Equal(2 * PlayerLoop.FrameStep, Time.deltaTime, 5);
-        Lua.ApplicationQuit();
-        Assert.Equal(0, PlayerLoop.Run(100));
+        Run("Method = {} function Method.Update() Core.Singleton_Game_LuaManager.Instance():ApplicationQuit() end");
+        Assert.Equal(1, PlayerLoop.Run(100));
     }
 
     [Fact]
@@ -134,7 +135,7 @@ function keep(name) return function(a, path) got[#got + 1] = name .. '=' .. tost
         Assert.Equal("old", Run("return require('game.mode')"));
         Write("z_ResRoot/lua/game/mode.lua", "return 'new'");
         AssetBundleInfo.DicUsedShader["s"] = null;
-        Lua.ReInitLua();
+        Run("Core.Singleton_Game_LuaManager.Instance():ReInitLua()");
         Assert.Empty(AssetBundleInfo.DicUsedShader);
         Assert.Equal("1|new", Run("return runs .. '|' .. require('game.mode')"));
         Assert.Same(MonoSingleton<GameControl>.Instance.UiRoot, Run("return Startup.UiRoot"));
@@ -155,7 +156,7 @@ function keep(name) return function(a, path) got[#got + 1] = name .. '=' .. tost
         Boot();
         Write("z_ResRoot/lua/late.lua", "return 'late'");
         Assert.Throws<LuaInterface.LuaException>(() => Lua.DoFile("late.lua"));
-        Lua.ReloadLuaManifest();
+        Run("Core.Singleton_Game_LuaManager.Instance():ReloadLuaManifest()");
         Assert.Equal("late", Lua.DoFile<string>("late.lua"));
     }
 }

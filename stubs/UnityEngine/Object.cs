@@ -10,7 +10,7 @@ namespace UnityEngine
     {
         internal bool destroyed;
 
-        public string name { get; set; }
+        public virtual string name { get; set; }
 
         public override string ToString() => name + " (" + GetType().FullName + ")";
 
@@ -117,7 +117,6 @@ namespace UnityEngine
                 transform = t;
             }
             component.gameObject = this;
-            component.name = name;
             components.Add(component);
         }
 
@@ -167,6 +166,17 @@ namespace UnityEngine
 
     public class Component : Object
     {
+        /// <summary>A component goes by its GameObject's name.</summary>
+        public override string name
+        {
+            get => gameObject != null ? gameObject.name : base.name;
+            set
+            {
+                if (gameObject != null) gameObject.name = value;
+                else base.name = value;
+            }
+        }
+
         public GameObject gameObject { get; internal set; }
 
         public Transform transform => gameObject.transform;

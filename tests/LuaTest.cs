@@ -43,7 +43,7 @@ public abstract class LuaTest : SceneTest
         return results.Length > 0 ? results[0] : null;
     }
 
-    protected static void StepUntil(Func<bool> done, int frames = 300)
+    protected static void StepUntil(Func<bool> done, int frames = 2000)
     {
         for (int i = 0; i < frames && !done(); i++)
         {

@@ -145,5 +145,13 @@ m:loadOrShowVideo('v1', true)");
         Frames();
         Assert.Empty(ATNativeAd.Instance.shown);
         Assert.False(native.hasAd || native.isLoading || native.needShow);
+
+        native.loadOrShowNative("n2", false, 0, 0, 300, 200);
+        Frames();
+        Assert.True(native.hasAd && !ATNativeAd.Instance.shown.ContainsKey("n2"));
+        native.loadOrShowNative("n2", true, 5, 5, 300, 200);
+        Assert.Equal(5, ATNativeAd.Instance.shown["n2"].config.parentProperty.x);
+        native.cleanView();
+        Assert.Empty(ATNativeAd.Instance.shown);
     }
 }

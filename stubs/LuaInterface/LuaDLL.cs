@@ -84,7 +84,6 @@ namespace LuaInterface
         [DllImport(LUADLL)] public static extern IntPtr lua_tolstring(IntPtr L, int idx, out IntPtr len);
         [DllImport(LUADLL)] public static extern IntPtr lua_touserdata(IntPtr L, int idx);
         [DllImport(LUADLL)] public static extern IntPtr lua_objlen(IntPtr L, int idx);
-        [DllImport(LUADLL)] public static extern int lua_rawequal(IntPtr L, int a, int b);
         [DllImport(LUADLL)] public static extern void lua_pushnil(IntPtr L);
         [DllImport(LUADLL)] public static extern void lua_pushnumber(IntPtr L, double n);
         [DllImport(LUADLL, EntryPoint = "lua_pushboolean")] static extern void lua_pushboolean_(IntPtr L, int b);
@@ -101,7 +100,6 @@ namespace LuaInterface
         [DllImport(LUADLL)] public static extern void lua_rawseti(IntPtr L, int idx, int n);
         [DllImport(LUADLL)] public static extern void lua_createtable(IntPtr L, int narr, int nrec);
         [DllImport(LUADLL)] public static extern int lua_setmetatable(IntPtr L, int idx);
-        [DllImport(LUADLL)] public static extern int lua_next(IntPtr L, int idx);
         [DllImport(LUADLL)] public static extern int lua_pcall(IntPtr L, int nargs, int nresults, int errfunc);
         [DllImport(LUADLL)] public static extern int lua_gc(IntPtr L, LuaGCOptions what, int data);
         [DllImport(LUADLL)] public static extern int luaL_loadbuffer(IntPtr L, byte[] buff, IntPtr size, string name);
@@ -144,15 +142,6 @@ namespace LuaInterface
         {
             var p = lua_tolstring(L, idx, out var len);
             return p == IntPtr.Zero ? null : Marshal.PtrToStringUTF8(p, (int)len);
-        }
-
-        public static byte[] lua_tobytes(IntPtr L, int idx)
-        {
-            var p = lua_tolstring(L, idx, out var len);
-            if (p == IntPtr.Zero) return null;
-            var bytes = new byte[(int)len];
-            Marshal.Copy(p, bytes, 0, bytes.Length);
-            return bytes;
         }
 
         public static double luaL_checknumber(IntPtr L, int idx)

@@ -29,19 +29,6 @@ namespace LuaInterface
     public class LuaTable : LuaBaseRef
     {
         public LuaTable(LuaState state, int reference) : base(state, reference) { }
-
-        public object this[string key]
-        {
-            get
-            {
-                var L = state.L;
-                lua_rawgeti(L, LuaIndexes.LUA_REGISTRYINDEX, Reference);
-                lua_getfield(L, -1, key);
-                var value = ToLua.ToObject(L, -1);
-                lua_settop(L, -3);
-                return value;
-            }
-        }
     }
 
     public class LuaFunction : LuaBaseRef

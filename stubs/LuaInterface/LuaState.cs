@@ -65,7 +65,6 @@ return wrap, newclass, setbase
         readonly List<Delegate> keepAlive = new List<Delegate>();
         readonly Dictionary<Type, int> classes = new Dictionary<Type, int>();
         readonly Dictionary<Type, Type> baseTypes = new Dictionary<Type, Type>();
-        readonly Stack<Type> classStack = new Stack<Type>();
         int wrapRef, newClassRef, setBaseRef, plainClassRef;
 
         public LuaState()
@@ -301,14 +300,9 @@ return wrap, newclass, setbase
             lua_pushvalue(L, -1);
             classes[t] = luaL_ref(L, LuaIndexes.LUA_REGISTRYINDEX);
             if (baseType != null) baseTypes[t] = baseType;
-            classStack.Push(t);
         }
 
-        public void EndClass()
-        {
-            classStack.Pop();
-            lua_settop(L, -2);
-        }
+        public void EndClass() => lua_settop(L, -2);
 
         /// <summary>Sets the function in the table being built: a class, a module or package.preload.</summary>
         public void RegFunction(string name, LuaCSFunction func)

@@ -35,8 +35,6 @@ namespace UnityEngine.UI
 
             public void AddListener(System.Action call) => listeners.Add(call);
 
-            public void RemoveAllListeners() => listeners.Clear();
-
             /// <summary>A click: every listener, in the order they were added.</summary>
             public void Invoke()
             {
@@ -93,8 +91,6 @@ namespace UnityEngine.UI
     {
         public RectTransform rectTransform => transform as RectTransform;
 
-        public bool showMaskGraphic { get; set; } = true;
-
         public virtual Material GetModifiedMaterial(Material baseMaterial) => baseMaterial;
 
         /// <summary>A point inside the mask's rectangle (in screen space, the world is the screen) is valid.</summary>
@@ -114,7 +110,6 @@ namespace UnityEngine.EventSystems
     public class PointerEventData
     {
         public Vector2 position { get; set; }
-        public Vector2 pressPosition { get; set; }
         public Vector2 delta { get; set; }
     }
 

@@ -124,18 +124,6 @@ namespace UnityEngine
 
         public Component GetComponent(Type type) => components.FirstOrDefault(c => !c.destroyed && type.IsInstanceOfType(c));
 
-        public T GetComponentInChildren<T>()
-        {
-            var own = GetComponent<T>();
-            if (own != null) return own;
-            foreach (var child in transform.children)
-            {
-                var found = child.gameObject.GetComponentInChildren<T>();
-                if (found != null) return found;
-            }
-            return default;
-        }
-
         internal override Object CloneObject(Transform parent)
         {
             var copy = new GameObject(parent == null ? name + "(Clone)" : name) { layer = layer, active = active };
@@ -218,8 +206,6 @@ namespace UnityEngine
     public class MonoBehaviour : Behaviour
     {
         public Coroutine StartCoroutine(System.Collections.IEnumerator routine) => PlayerLoop.StartCoroutine(this, routine);
-
-        public void StopAllCoroutines() => PlayerLoop.StopCoroutines(this);
     }
 
     public class Transform : Component

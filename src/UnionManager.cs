@@ -213,11 +213,7 @@ public class UnionManager : MonoSingleton<UnionManager>
 
     public void DisposeExpressRewardAd()
     {
-        if (m_expressRewardAd != null)
-        {
-            m_expressRewardAd.Dispose();
-            m_expressRewardAd = null;
-        }
+        Release(ref m_expressRewardAd);
     }
 
     private sealed class RewardVideoListener : IRewardVideoAdListener, IRewardAdInteractionListener
@@ -352,11 +348,7 @@ public class UnionManager : MonoSingleton<UnionManager>
 
     public void DisposeExpressFullScreenVideoAd()
     {
-        if (m_expressFullScreenVideoAd != null)
-        {
-            m_expressFullScreenVideoAd.Dispose();
-            m_expressFullScreenVideoAd = null;
-        }
+        Release(ref m_expressFullScreenVideoAd);
     }
 
     private sealed class FullScreenVideoListener : IFullScreenVideoAdListener, IFullScreenVideoAdInteractionListener
@@ -529,26 +521,17 @@ public class UnionManager : MonoSingleton<UnionManager>
 
     public void DisposeExpressBannerAd()
     {
-        DisposeExpress(ref m_expressBannerAd);
+        Release(ref m_expressBannerAd);
     }
 
     public void DisposeExpressInterstitialAd()
     {
-        DisposeExpress(ref m_expressInterstitialAd);
+        Release(ref m_expressInterstitialAd);
     }
 
     public void DisposeExpressFeedAd()
     {
-        DisposeExpress(ref m_expressFeedAd);
-    }
-
-    private static void DisposeExpress(ref ExpressAd ad)
-    {
-        if (ad != null)
-        {
-            ad.Dispose();
-            ad = null;
-        }
+        Release(ref m_expressFeedAd);
     }
 
     private sealed class ExpressListener : IExpressAdListener, IExpressAdInteractionListener, IDislikeInteractionListener
@@ -647,11 +630,7 @@ public class UnionManager : MonoSingleton<UnionManager>
 
     public void DisposeSplashAd()
     {
-        if (m_splashAd != null)
-        {
-            m_splashAd.Dispose();
-            m_splashAd = null;
-        }
+        Release(ref m_splashAd);
     }
 
     private sealed class SplashListener : ISplashAdListener, ISplashAdInteractionListener
@@ -785,29 +764,23 @@ public class UnionManager : MonoSingleton<UnionManager>
     }
     #endregion
 
+    /// <summary>Releases the kept ad, if any, and forgets it.</summary>
+    private static void Release<T>(ref T ad) where T : Ad
+    {
+        if (ad != null)
+        {
+            ad.Dispose();
+            ad = null;
+        }
+    }
+
     /// <summary>Releases every ad that is kept.</summary>
     public void DisposeAds()
     {
-        if (m_rewardAd != null)
-        {
-            m_rewardAd.Dispose();
-            m_rewardAd = null;
-        }
-        if (m_fullScreenVideoAd != null)
-        {
-            m_fullScreenVideoAd.Dispose();
-            m_fullScreenVideoAd = null;
-        }
-        if (m_nativeBannerAd != null)
-        {
-            m_nativeBannerAd.Dispose();
-            m_nativeBannerAd = null;
-        }
-        if (m_nativeInterstitialAd != null)
-        {
-            m_nativeInterstitialAd.Dispose();
-            m_nativeInterstitialAd = null;
-        }
+        Release(ref m_rewardAd);
+        Release(ref m_fullScreenVideoAd);
+        Release(ref m_nativeBannerAd);
+        Release(ref m_nativeInterstitialAd);
         DisposeExpressRewardAd();
         DisposeExpressFullScreenVideoAd();
         DisposeExpressBannerAd();

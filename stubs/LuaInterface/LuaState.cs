@@ -65,12 +65,16 @@ return wrap, newclass, setbase
         readonly List<Delegate> keepAlive = new List<Delegate>();
         readonly Dictionary<Type, int> classes = new Dictionary<Type, int>();
         readonly Dictionary<Type, Type> baseTypes = new Dictionary<Type, Type>();
-        int wrapRef, newClassRef, setBaseRef, plainClassRef;
+        int wrapRef, newClassRef, setBaseRef, plainClassRef, tracebackRef;
 
         public LuaState()
         {
             L = luaL_newstate();
             luaL_openlibs(L);
+            lua_getfield(L, LuaIndexes.LUA_GLOBALSINDEX, "debug");
+            lua_getfield(L, -1, "traceback");
+            tracebackRef = luaL_ref(L, LuaIndexes.LUA_REGISTRYINDEX);
+            lua_settop(L, -2);
             lock (states) states[L] = this;
             current = this;
             PushCSFunction(LoadFile);
@@ -129,9 +133,7 @@ return wrap, newclass, setbase
         internal void PCall(int nargs, int nresults)
         {
             int funcIndex = lua_gettop(L) - nargs;
-            lua_getfield(L, LuaIndexes.LUA_GLOBALSINDEX, "debug");
-            lua_getfield(L, -1, "traceback");
-            lua_remove(L, -2);
+            lua_rawgeti(L, LuaIndexes.LUA_REGISTRYINDEX, tracebackRef);
             lua_insert(L, funcIndex);
             int status = lua_pcall(L, nargs, nresults, funcIndex);
             lua_remove(L, funcIndex);

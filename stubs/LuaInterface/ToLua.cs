@@ -74,7 +74,10 @@ namespace LuaInterface
                     if (o is IConvertible && !(o is Enum) && !(o is char))
                         lua_pushnumber(L, Convert.ToDouble(o));
                     else
-                        LuaState.Get(L).translator.Push(LuaState.Get(L), o);
+                    {
+                        var state = LuaState.Get(L);
+                        state.translator.Push(state, o);
+                    }
                     break;
             }
         }

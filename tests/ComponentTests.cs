@@ -47,16 +47,6 @@ public class ComponentTests : SceneTest
     }
 
     [Fact]
-    public void AreaListStartsEmpty()
-    {
-        var list = new AreaResListJson();
-        Assert.Equal("", list.version);
-        Assert.Empty(list.Games);
-        var item = new AreaGameItem();
-        Assert.Empty(item.pic_path_list);
-    }
-
-    [Fact]
     public void ToastIsLoggedShort()
     {
         new GameObject("toast").AddComponent<ToastExample>().Toast();

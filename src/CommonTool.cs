@@ -10,9 +10,7 @@ public static class CommonTool
     public static IEnumerator CaptureScreenshot(string path, Action<bool, string> callback)
     {
         yield return new WaitForEndOfFrame();
-        Texture2D tex = new Texture2D(Screen.width, Screen.height, TextureFormat.RGB24, false);
-        tex.ReadPixels(new Rect(0, 0, Screen.width, Screen.height), 0, 0);
-        tex.Apply();
+        Texture2D tex = ReadArea(new Rect(0, 0, Screen.width, Screen.height), false);
         string savePath = SavePng(tex, path);
         if (callback != null)
         {

@@ -3,7 +3,7 @@ using UnityEngine.UI;
  
 [AddComponentMenu("UI/Effects/AutoCopyAnotherMeshText")]
 [ExecuteInEditMode()]
-[RequireComponent(typeof(Text))]
+[RequireComponent(typeof(TextMesh))]
 public class AutoCopyAnotherMeshText : MonoBehaviour {
     public TextMesh anotherText;
     private TextMesh selfText;

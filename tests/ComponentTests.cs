@@ -33,8 +33,11 @@ public class ComponentTests : SceneTest
         var go = new GameObject("copy");
         var own = go.AddComponent<TextMesh>();
         go.AddComponent<AutoCopyAnotherMeshText>().anotherText = source;
+        var bare = new GameObject("bare").AddComponent<AutoCopyAnotherMeshText>();
+        bare.anotherText = source;
         PlayerLoop.Step();
         Assert.Equal("score 10", own.text);
+        Assert.Equal("score 10", bare.GetComponent<TextMesh>().text);
     }
 
     [Fact]

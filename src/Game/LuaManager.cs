@@ -634,7 +634,10 @@ namespace Game
         {
             Singleton<Core.Coroutine>.Instance().StartCoroutine(CommonTool.CaptureScreenRect(fileName, Rect.zero, baseImageWidth, baseImageHeight, true, delegate(Texture2D tex, string path)
             {
-                rawImage.texture = tex;
+                if (rawImage)
+                {
+                    rawImage.texture = tex;
+                }
                 //回调给LUA传入参数
                 if (func != null)
                 {
@@ -674,7 +677,10 @@ namespace Game
         {
             Singleton<Core.Coroutine>.Instance().StartCoroutine(CommonTool.CaptureScreenRect(fileName, rec, baseImageWidth, baseImageHeight, true, delegate(Texture2D tex, string path)
             {
-                rawImage.texture = tex;
+                if (rawImage)
+                {
+                    rawImage.texture = tex;
+                }
                 //回调给LUA传入参数
                 if (func != null)
                 {

@@ -69,6 +69,12 @@ public class ToponNativeManager : MonoSingleton<ToponNativeManager>
             return;
         }
         
+        // A view still on screen from the last ad is removed under its own unionId before the new
+        // ad, which renders on load, takes the field.
+        if (needShow && !string.IsNullOrEmpty(unionId) && anyThinkNativeAdView != null)
+        {
+            ATNativeAd.Instance.cleanAdView(unionId, anyThinkNativeAdView);
+        }
         unionId = unitId;
         
         isLoading = true;

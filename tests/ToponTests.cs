@@ -151,6 +151,10 @@ m:loadOrShowVideo('v1', true)");
         Assert.True(native.hasAd && !ATNativeAd.Instance.shown.ContainsKey("n2"));
         native.loadOrShowNative("n2", true, 5, 5, 300, 200);
         Assert.Equal(5, ATNativeAd.Instance.shown["n2"].config.parentProperty.x);
+        Frames();
+        native.loadOrShowNative("n3", true, 0, 0, 300, 200);
+        Frames();
+        Assert.Equal(new[] { "n3" }, ATNativeAd.Instance.shown.Keys);
         native.cleanView();
         Assert.Empty(ATNativeAd.Instance.shown);
     }

@@ -1786,8 +1786,7 @@ public class UnionManagerWrap
 			// CheckDelegate turns the Lua value in slot 2 into a System.Action; a value that
 			// cannot be converted raises a Lua error before the field is touched, leaving the old
 			// callback in place.
-			System.Action m_loadSplashAdCallBack = (System.Action)((object)LuaInterface.ToLua.CheckDelegate<System.Action>(L
-				, 2));
+			System.Action m_loadSplashAdCallBack = (System.Action)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2);
 			// Plain assignment replaces the whole delegate, so any handlers combined onto this
 			// field from C# with += are dropped when a script assigns it.
 			unionManager.m_loadSplashAdCallBack = m_loadSplashAdCallBack;
@@ -1807,8 +1806,7 @@ public class UnionManagerWrap
 		{
 			result = LuaInterface.ToLua.ToObject(L, 1);
 			UnionManager unionManager = (UnionManager)result;
-			System.Action m_needSplashAdCallBack = (System.Action)((object)LuaInterface.ToLua.CheckDelegate<System.Action>(L
-				, 2));
+			System.Action m_needSplashAdCallBack = (System.Action)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2);
 			unionManager.m_needSplashAdCallBack = m_needSplashAdCallBack;
 			return 0;
 		}
@@ -1826,8 +1824,7 @@ public class UnionManagerWrap
 		{
 			result = LuaInterface.ToLua.ToObject(L, 1);
 			UnionManager unionManager = (UnionManager)result;
-			System.Action m_errorSplashAdCallBack = (System.Action)((object)LuaInterface.ToLua.CheckDelegate<System.Action>(L
-				, 2));
+			System.Action m_errorSplashAdCallBack = (System.Action)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2);
 			unionManager.m_errorSplashAdCallBack = m_errorSplashAdCallBack;
 			return 0;
 		}
@@ -1845,7 +1842,7 @@ public class UnionManagerWrap
 		{
 			result = LuaInterface.ToLua.ToObject(L, 1);
 			UnionManager unionManager = (UnionManager)result;
-			System.Action m_showSplashAdCallBack = (System.Action)((object)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2));
+			System.Action m_showSplashAdCallBack = (System.Action)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2);
 			unionManager.m_showSplashAdCallBack = m_showSplashAdCallBack;
 			return 0;
 		}
@@ -1863,8 +1860,7 @@ public class UnionManagerWrap
 		{
 			result = LuaInterface.ToLua.ToObject(L, 1);
 			UnionManager unionManager = (UnionManager)result;
-			System.Action m_clickSplashAdCallBack = (System.Action)((object)LuaInterface.ToLua.CheckDelegate<System.Action>(L
-				, 2));
+			System.Action m_clickSplashAdCallBack = (System.Action)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2);
 			unionManager.m_clickSplashAdCallBack = m_clickSplashAdCallBack;
 			return 0;
 		}
@@ -1882,7 +1878,7 @@ public class UnionManagerWrap
 		{
 			result = LuaInterface.ToLua.ToObject(L, 1);
 			UnionManager unionManager = (UnionManager)result;
-			System.Action m_skipSplashAdCallBack = (System.Action)((object)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2));
+			System.Action m_skipSplashAdCallBack = (System.Action)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2);
 			unionManager.m_skipSplashAdCallBack = m_skipSplashAdCallBack;
 			return 0;
 		}
@@ -1900,8 +1896,7 @@ public class UnionManagerWrap
 		{
 			result = LuaInterface.ToLua.ToObject(L, 1);
 			UnionManager unionManager = (UnionManager)result;
-			System.Action m_timeOverSplashAdCallBack = (System.Action)((object)LuaInterface.ToLua.CheckDelegate<System.Action>(L
-				, 2));
+			System.Action m_timeOverSplashAdCallBack = (System.Action)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2);
 			unionManager.m_timeOverSplashAdCallBack = m_timeOverSplashAdCallBack;
 			return 0;
 		}
@@ -1919,8 +1914,7 @@ public class UnionManagerWrap
 		{
 			result = LuaInterface.ToLua.ToObject(L, 1);
 			UnionManager unionManager = (UnionManager)result;
-			System.Action m_closeSplashAdCallBack = (System.Action)((object)LuaInterface.ToLua.CheckDelegate<System.Action>(L
-				, 2));
+			System.Action m_closeSplashAdCallBack = (System.Action)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2);
 			unionManager.m_closeSplashAdCallBack = m_closeSplashAdCallBack;
 			return 0;
 		}
@@ -1942,7 +1936,7 @@ public class UnionManagerWrap
 		{
 			result = LuaInterface.ToLua.ToObject(L, 1);
 			UnionManager unionManager = (UnionManager)result;
-			System.Action m_loadNativeAdCallBack = (System.Action)((object)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2));
+			System.Action m_loadNativeAdCallBack = (System.Action)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2);
 			unionManager.m_loadNativeAdCallBack = m_loadNativeAdCallBack;
 			return 0;
 		}
@@ -1960,7 +1954,7 @@ public class UnionManagerWrap
 		{
 			result = LuaInterface.ToLua.ToObject(L, 1);
 			UnionManager unionManager = (UnionManager)result;
-			System.Action m_needNativeAdCallBack = (System.Action)((object)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2));
+			System.Action m_needNativeAdCallBack = (System.Action)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2);
 			unionManager.m_needNativeAdCallBack = m_needNativeAdCallBack;
 			return 0;
 		}
@@ -1978,7 +1972,7 @@ public class UnionManagerWrap
 		{
 			result = LuaInterface.ToLua.ToObject(L, 1);
 			UnionManager unionManager = (UnionManager)result;
-			System.Action m_errorNativeAdCallBack = (System.Action)((object)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2));
+			System.Action m_errorNativeAdCallBack = (System.Action)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2);
 			unionManager.m_errorNativeAdCallBack = m_errorNativeAdCallBack;
 			return 0;
 		}
@@ -1996,7 +1990,7 @@ public class UnionManagerWrap
 		{
 			result = LuaInterface.ToLua.ToObject(L, 1);
 			UnionManager unionManager = (UnionManager)result;
-			System.Action m_showNativeAdCallBack = (System.Action)((object)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2));
+			System.Action m_showNativeAdCallBack = (System.Action)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2);
 			unionManager.m_showNativeAdCallBack = m_showNativeAdCallBack;
 			return 0;
 		}
@@ -2014,7 +2008,7 @@ public class UnionManagerWrap
 		{
 			result = LuaInterface.ToLua.ToObject(L, 1);
 			UnionManager unionManager = (UnionManager)result;
-			System.Action m_clickNativeAdCallBack = (System.Action)((object)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2));
+			System.Action m_clickNativeAdCallBack = (System.Action)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2);
 			unionManager.m_clickNativeAdCallBack = m_clickNativeAdCallBack;
 			return 0;
 		}
@@ -2033,7 +2027,7 @@ public class UnionManagerWrap
 			result = LuaInterface.ToLua.ToObject(L, 1);
 			UnionManager unionManager = (UnionManager)result;
 			System.Action m_dismissNativeAdCallBack =
-				(System.Action)((object)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2));
+				(System.Action)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2);
 			unionManager.m_dismissNativeAdCallBack = m_dismissNativeAdCallBack;
 			return 0;
 		}
@@ -2055,8 +2049,7 @@ public class UnionManagerWrap
 		{
 			result = LuaInterface.ToLua.ToObject(L, 1);
 			UnionManager unionManager = (UnionManager)result;
-			System.Action m_loadRewardVideoCallBack = (System.Action)((object)LuaInterface.ToLua.CheckDelegate<System.Action>(L
-				, 2));
+			System.Action m_loadRewardVideoCallBack = (System.Action)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2);
 			unionManager.m_loadRewardVideoCallBack = m_loadRewardVideoCallBack;
 			return 0;
 		}
@@ -2074,8 +2067,7 @@ public class UnionManagerWrap
 		{
 			result = LuaInterface.ToLua.ToObject(L, 1);
 			UnionManager unionManager = (UnionManager)result;
-			System.Action m_needRewardVideoCallBack = (System.Action)((object)LuaInterface.ToLua.CheckDelegate<System.Action>(L
-				, 2));
+			System.Action m_needRewardVideoCallBack = (System.Action)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2);
 			unionManager.m_needRewardVideoCallBack = m_needRewardVideoCallBack;
 			return 0;
 		}
@@ -2093,8 +2085,7 @@ public class UnionManagerWrap
 		{
 			result = LuaInterface.ToLua.ToObject(L, 1);
 			UnionManager unionManager = (UnionManager)result;
-			System.Action m_closeRewardVideoCallBack = (System.Action)((object)LuaInterface.ToLua.CheckDelegate<System.Action>(L
-				, 2));
+			System.Action m_closeRewardVideoCallBack = (System.Action)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2);
 			unionManager.m_closeRewardVideoCallBack = m_closeRewardVideoCallBack;
 			return 0;
 		}
@@ -2112,8 +2103,7 @@ public class UnionManagerWrap
 		{
 			result = LuaInterface.ToLua.ToObject(L, 1);
 			UnionManager unionManager = (UnionManager)result;
-			System.Action m_errorRewardVideoCallBack = (System.Action)((object)LuaInterface.ToLua.CheckDelegate<System.Action>(L
-				, 2));
+			System.Action m_errorRewardVideoCallBack = (System.Action)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2);
 			unionManager.m_errorRewardVideoCallBack = m_errorRewardVideoCallBack;
 			return 0;
 		}
@@ -2131,8 +2121,7 @@ public class UnionManagerWrap
 		{
 			result = LuaInterface.ToLua.ToObject(L, 1);
 			UnionManager unionManager = (UnionManager)result;
-			System.Action m_cachRewardVideoCallBack = (System.Action)((object)LuaInterface.ToLua.CheckDelegate<System.Action>(L
-				, 2));
+			System.Action m_cachRewardVideoCallBack = (System.Action)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2);
 			unionManager.m_cachRewardVideoCallBack = m_cachRewardVideoCallBack;
 			return 0;
 		}
@@ -2150,8 +2139,7 @@ public class UnionManagerWrap
 		{
 			result = LuaInterface.ToLua.ToObject(L, 1);
 			UnionManager unionManager = (UnionManager)result;
-			System.Action m_showRewardVideoCallBack = (System.Action)((object)LuaInterface.ToLua.CheckDelegate<System.Action>(L
-				, 2));
+			System.Action m_showRewardVideoCallBack = (System.Action)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2);
 			unionManager.m_showRewardVideoCallBack = m_showRewardVideoCallBack;
 			return 0;
 		}
@@ -2169,8 +2157,7 @@ public class UnionManagerWrap
 		{
 			result = LuaInterface.ToLua.ToObject(L, 1);
 			UnionManager unionManager = (UnionManager)result;
-			System.Action m_clickRewardVideoCallBack = (System.Action)((object)LuaInterface.ToLua.CheckDelegate<System.Action>(L
-				, 2));
+			System.Action m_clickRewardVideoCallBack = (System.Action)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2);
 			unionManager.m_clickRewardVideoCallBack = m_clickRewardVideoCallBack;
 			return 0;
 		}
@@ -2188,8 +2175,7 @@ public class UnionManagerWrap
 		{
 			result = LuaInterface.ToLua.ToObject(L, 1);
 			UnionManager unionManager = (UnionManager)result;
-			System.Action m_completeRewardVideoCallBack = (System.Action)((object)LuaInterface.ToLua.CheckDelegate<System.Action>(L
-				, 2));
+			System.Action m_completeRewardVideoCallBack = (System.Action)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2);
 			unionManager.m_completeRewardVideoCallBack = m_completeRewardVideoCallBack;
 			return 0;
 		}
@@ -2210,8 +2196,7 @@ public class UnionManagerWrap
 			// The only callback setter that builds System.Action<string>; the assigned Lua
 			// function must take one string argument, and a zero-argument Action here would no
 			// longer match the field's type.
-			System.Action<string> m_rewardVerifyCallBack = (System.Action<string>)((object)LuaInterface.ToLua.CheckDelegate<System.Action<string>>(L
-				, 2));
+			System.Action<string> m_rewardVerifyCallBack = (System.Action<string>)LuaInterface.ToLua.CheckDelegate<System.Action<string>>(L, 2);
 			unionManager.m_rewardVerifyCallBack = m_rewardVerifyCallBack;
 			return 0;
 		}
@@ -2257,8 +2242,7 @@ public class UnionManagerWrap
 		{
 			result = LuaInterface.ToLua.ToObject(L, 1);
 			UnionManager unionManager = (UnionManager)result;
-			System.Action m_loadFullScreenVideoCallBack = (System.Action)((object)LuaInterface.ToLua.CheckDelegate<System.Action>(L
-				, 2));
+			System.Action m_loadFullScreenVideoCallBack = (System.Action)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2);
 			unionManager.m_loadFullScreenVideoCallBack = m_loadFullScreenVideoCallBack;
 			return 0;
 		}
@@ -2276,8 +2260,7 @@ public class UnionManagerWrap
 		{
 			result = LuaInterface.ToLua.ToObject(L, 1);
 			UnionManager unionManager = (UnionManager)result;
-			System.Action m_needFullScreenVideoCallBack = (System.Action)((object)LuaInterface.ToLua.CheckDelegate<System.Action>(L
-				, 2));
+			System.Action m_needFullScreenVideoCallBack = (System.Action)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2);
 			unionManager.m_needFullScreenVideoCallBack = m_needFullScreenVideoCallBack;
 			return 0;
 		}
@@ -2295,8 +2278,7 @@ public class UnionManagerWrap
 		{
 			result = LuaInterface.ToLua.ToObject(L, 1);
 			UnionManager unionManager = (UnionManager)result;
-			System.Action m_closeFullScreenVideoCallBack = (System.Action)((object)LuaInterface.ToLua.CheckDelegate<System.Action>(L
-				, 2));
+			System.Action m_closeFullScreenVideoCallBack = (System.Action)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2);
 			unionManager.m_closeFullScreenVideoCallBack = m_closeFullScreenVideoCallBack;
 			return 0;
 		}
@@ -2314,8 +2296,7 @@ public class UnionManagerWrap
 		{
 			result = LuaInterface.ToLua.ToObject(L, 1);
 			UnionManager unionManager = (UnionManager)result;
-			System.Action m_errorFullScreenVideoCallBack = (System.Action)((object)LuaInterface.ToLua.CheckDelegate<System.Action>(L
-				, 2));
+			System.Action m_errorFullScreenVideoCallBack = (System.Action)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2);
 			unionManager.m_errorFullScreenVideoCallBack = m_errorFullScreenVideoCallBack;
 			return 0;
 		}
@@ -2333,8 +2314,7 @@ public class UnionManagerWrap
 		{
 			result = LuaInterface.ToLua.ToObject(L, 1);
 			UnionManager unionManager = (UnionManager)result;
-			System.Action m_cachFullScreenVideoCallBack = (System.Action)((object)LuaInterface.ToLua.CheckDelegate<System.Action>(L
-				, 2));
+			System.Action m_cachFullScreenVideoCallBack = (System.Action)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2);
 			unionManager.m_cachFullScreenVideoCallBack = m_cachFullScreenVideoCallBack;
 			return 0;
 		}
@@ -2353,7 +2333,7 @@ public class UnionManagerWrap
 			result = LuaInterface.ToLua.ToObject(L, 1);
 			UnionManager unionManager = (UnionManager)result;
 			System.Action m_showFullScreenVideoCallBack =
-				(System.Action)((object)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2));
+				(System.Action)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2);
 			unionManager.m_showFullScreenVideoCallBack = m_showFullScreenVideoCallBack;
 			return 0;
 		}
@@ -2371,8 +2351,7 @@ public class UnionManagerWrap
 		{
 			result = LuaInterface.ToLua.ToObject(L, 1);
 			UnionManager unionManager = (UnionManager)result;
-			System.Action m_clickFullScreenVideoCallBack = (System.Action)((object)LuaInterface.ToLua.CheckDelegate<System.Action>(L
-				, 2));
+			System.Action m_clickFullScreenVideoCallBack = (System.Action)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2);
 			unionManager.m_clickFullScreenVideoCallBack = m_clickFullScreenVideoCallBack;
 			return 0;
 		}
@@ -2390,8 +2369,7 @@ public class UnionManagerWrap
 		{
 			result = LuaInterface.ToLua.ToObject(L, 1);
 			UnionManager unionManager = (UnionManager)result;
-			System.Action m_skippedFullScreenVideoCallBack = (System.Action)((object)LuaInterface.ToLua.CheckDelegate<System.Action>(L
-				, 2));
+			System.Action m_skippedFullScreenVideoCallBack = (System.Action)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2);
 			unionManager.m_skippedFullScreenVideoCallBack = m_skippedFullScreenVideoCallBack;
 			return 0;
 		}
@@ -2409,8 +2387,7 @@ public class UnionManagerWrap
 		{
 			result = LuaInterface.ToLua.ToObject(L, 1);
 			UnionManager unionManager = (UnionManager)result;
-			System.Action m_completeFullScreenVideoCallBack = (System.Action)((object)LuaInterface.ToLua.CheckDelegate<System.Action>(L
-				, 2));
+			System.Action m_completeFullScreenVideoCallBack = (System.Action)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2);
 			unionManager.m_completeFullScreenVideoCallBack = m_completeFullScreenVideoCallBack;
 			return 0;
 		}
@@ -2432,7 +2409,7 @@ public class UnionManagerWrap
 		{
 			result = LuaInterface.ToLua.ToObject(L, 1);
 			UnionManager unionManager = (UnionManager)result;
-			System.Action m_loadExpressCallBack = (System.Action)((object)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2))
+			System.Action m_loadExpressCallBack = (System.Action)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2)
 				;
 			unionManager.m_loadExpressCallBack = m_loadExpressCallBack;
 			return 0;
@@ -2451,7 +2428,7 @@ public class UnionManagerWrap
 		{
 			result = LuaInterface.ToLua.ToObject(L, 1);
 			UnionManager unionManager = (UnionManager)result;
-			System.Action m_needExpressCallBack = (System.Action)((object)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2))
+			System.Action m_needExpressCallBack = (System.Action)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2)
 				;
 			unionManager.m_needExpressCallBack = m_needExpressCallBack;
 			return 0;
@@ -2470,7 +2447,7 @@ public class UnionManagerWrap
 		{
 			result = LuaInterface.ToLua.ToObject(L, 1);
 			UnionManager unionManager = (UnionManager)result;
-			System.Action m_closeExpressCallBack = (System.Action)((object)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2))
+			System.Action m_closeExpressCallBack = (System.Action)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2)
 				;
 			unionManager.m_closeExpressCallBack = m_closeExpressCallBack;
 			return 0;
@@ -2489,7 +2466,7 @@ public class UnionManagerWrap
 		{
 			result = LuaInterface.ToLua.ToObject(L, 1);
 			UnionManager unionManager = (UnionManager)result;
-			System.Action m_errorExpressCallBack = (System.Action)((object)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2))
+			System.Action m_errorExpressCallBack = (System.Action)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2)
 				;
 			unionManager.m_errorExpressCallBack = m_errorExpressCallBack;
 			return 0;
@@ -2508,7 +2485,7 @@ public class UnionManagerWrap
 		{
 			result = LuaInterface.ToLua.ToObject(L, 1);
 			UnionManager unionManager = (UnionManager)result;
-			System.Action m_showExpressCallBack = (System.Action)((object)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2))
+			System.Action m_showExpressCallBack = (System.Action)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2)
 				;
 			unionManager.m_showExpressCallBack = m_showExpressCallBack;
 			return 0;
@@ -2527,7 +2504,7 @@ public class UnionManagerWrap
 		{
 			result = LuaInterface.ToLua.ToObject(L, 1);
 			UnionManager unionManager = (UnionManager)result;
-			System.Action m_clickExpressCallBack = (System.Action)((object)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2))
+			System.Action m_clickExpressCallBack = (System.Action)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2)
 				;
 			unionManager.m_clickExpressCallBack = m_clickExpressCallBack;
 			return 0;
@@ -2546,8 +2523,7 @@ public class UnionManagerWrap
 		{
 			result = LuaInterface.ToLua.ToObject(L, 1);
 			UnionManager unionManager = (UnionManager)result;
-			System.Action m_renderErrorExpressCallBack = (System.Action)((object)LuaInterface.ToLua.CheckDelegate<System.Action>(L
-				, 2));
+			System.Action m_renderErrorExpressCallBack = (System.Action)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2);
 			unionManager.m_renderErrorExpressCallBack = m_renderErrorExpressCallBack;
 			return 0;
 		}
@@ -2565,8 +2541,7 @@ public class UnionManagerWrap
 		{
 			result = LuaInterface.ToLua.ToObject(L, 1);
 			UnionManager unionManager = (UnionManager)result;
-			System.Action m_renderSuccExpressCallBack = (System.Action)((object)LuaInterface.ToLua.CheckDelegate<System.Action>(L
-				, 2));
+			System.Action m_renderSuccExpressCallBack = (System.Action)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2);
 			unionManager.m_renderSuccExpressCallBack = m_renderSuccExpressCallBack;
 			return 0;
 		}
@@ -2584,8 +2559,7 @@ public class UnionManagerWrap
 		{
 			result = LuaInterface.ToLua.ToObject(L, 1);
 			UnionManager unionManager = (UnionManager)result;
-			System.Action m_refuseExpressCallBack = (System.Action)((object)LuaInterface.ToLua.CheckDelegate<System.Action>(L
-				, 2));
+			System.Action m_refuseExpressCallBack = (System.Action)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2);
 			unionManager.m_refuseExpressCallBack = m_refuseExpressCallBack;
 			return 0;
 		}
@@ -2603,8 +2577,7 @@ public class UnionManagerWrap
 		{
 			result = LuaInterface.ToLua.ToObject(L, 1);
 			UnionManager unionManager = (UnionManager)result;
-			System.Action m_dislikeExpressCallBack = (System.Action)((object)LuaInterface.ToLua.CheckDelegate<System.Action>(L
-				, 2));
+			System.Action m_dislikeExpressCallBack = (System.Action)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2);
 			unionManager.m_dislikeExpressCallBack = m_dislikeExpressCallBack;
 			return 0;
 		}
@@ -2622,7 +2595,7 @@ public class UnionManagerWrap
 		{
 			result = LuaInterface.ToLua.ToObject(L, 1);
 			UnionManager unionManager = (UnionManager)result;
-			System.Action m_idleCallBack = (System.Action)((object)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2))
+			System.Action m_idleCallBack = (System.Action)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2)
 				;
 			unionManager.m_idleCallBack = m_idleCallBack;
 			return 0;
@@ -2645,8 +2618,7 @@ public class UnionManagerWrap
 		{
 			result = LuaInterface.ToLua.ToObject(L, 1);
 			UnionManager unionManager = (UnionManager)result;
-			System.Action m_downloadActiveCallBack = (System.Action)((object)LuaInterface.ToLua.CheckDelegate<System.Action>(L
-				, 2));
+			System.Action m_downloadActiveCallBack = (System.Action)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2);
 			unionManager.m_downloadActiveCallBack = m_downloadActiveCallBack;
 			return 0;
 		}
@@ -2664,8 +2636,7 @@ public class UnionManagerWrap
 		{
 			result = LuaInterface.ToLua.ToObject(L, 1);
 			UnionManager unionManager = (UnionManager)result;
-			System.Action m_downloadPausedCallBack = (System.Action)((object)LuaInterface.ToLua.CheckDelegate<System.Action>(L
-				, 2));
+			System.Action m_downloadPausedCallBack = (System.Action)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2);
 			unionManager.m_downloadPausedCallBack = m_downloadPausedCallBack;
 			return 0;
 		}
@@ -2683,8 +2654,7 @@ public class UnionManagerWrap
 		{
 			result = LuaInterface.ToLua.ToObject(L, 1);
 			UnionManager unionManager = (UnionManager)result;
-			System.Action m_downloadFailedCallBack = (System.Action)((object)LuaInterface.ToLua.CheckDelegate<System.Action>(L
-				, 2));
+			System.Action m_downloadFailedCallBack = (System.Action)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2);
 			unionManager.m_downloadFailedCallBack = m_downloadFailedCallBack;
 			return 0;
 		}
@@ -2702,8 +2672,7 @@ public class UnionManagerWrap
 		{
 			result = LuaInterface.ToLua.ToObject(L, 1);
 			UnionManager unionManager = (UnionManager)result;
-			System.Action m_downloadFinishedCallBack = (System.Action)((object)LuaInterface.ToLua.CheckDelegate<System.Action>(L
-				, 2));
+			System.Action m_downloadFinishedCallBack = (System.Action)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2);
 			unionManager.m_downloadFinishedCallBack = m_downloadFinishedCallBack;
 			return 0;
 		}
@@ -2722,7 +2691,7 @@ public class UnionManagerWrap
 			result = LuaInterface.ToLua.ToObject(L, 1);
 			UnionManager unionManager = (UnionManager)result;
 			System.Action m_installedCallBack =
-				(System.Action)((object)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2));
+				(System.Action)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2);
 			unionManager.m_installedCallBack = m_installedCallBack;
 			return 0;
 		}

@@ -87,8 +87,7 @@ public class ToponNativeManager : MonoSingleton<ToponNativeManager>
         
         Dictionary<string, object> nativeExtraParameters = new Dictionary<string, object>();
         
-        ATSize adSize = new ATSize(width, height, false);
-        adSize = new ATSize(width, height);
+        ATSize adSize = new ATSize(width, height);
         // The requested width and height go to the SDK as the native ad size extra.
         nativeExtraParameters.Add(ATNativeAdLoadingExtra.kATNativeAdLoadingExtraNativeAdSizeStruct, adSize);
         

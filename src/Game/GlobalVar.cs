@@ -9,6 +9,7 @@ namespace Game
         public const string GAME_OBJECT_CANVAS = "Canvas";
         public const string GAME_OBJECT_SHARE_CANVAS = "ShareCanvas";
         public const string GAME_OBJECT_SCENE = "SceneRoot";
+        public const int PLATFORM_OBJECT_LAYER_UGUI = 11;
 
         //热更新地址
         public static string HotUrl = "";

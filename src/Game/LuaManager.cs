@@ -515,9 +515,9 @@ namespace Game
                 // throws inside this callback. "Bag.prefab" becomes "Bag".
                 int dotIndex = fileName.LastIndexOf(".");
                 cloneObj.name = fileName.Substring(0, dotIndex);
-                // Only the root object gets layer 11. Children keep the layers stored in the
+                // Only the root object gets the UI layer. Children keep the layers stored in the
                 // prefab.
-                cloneObj.layer = 11;
+                cloneObj.layer = GlobalVar.PLATFORM_OBJECT_LAYER_UGUI;
                 // SetParent without a second argument keeps the clone's world position rather than
                 // its local one.
                 cloneObj.transform.SetParent(rootNode);
